@@ -15,7 +15,10 @@ trap 'exit 130' INT TERM
 sed -e "s/127.0.0.1:8080/127.0.0.1:$PORT/" -e "s/127.0.0.1:9000/127.0.0.1:$FASTCGI_PORT/" nginx.conf > "$run/nginx.conf"
 fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" &
 nginx -p "$PWD/" -c "$run/nginx.conf" -e stderr -g "pid $run/nginx.pid; daemon off;" &
-for _ in $(seq 60); do curl -sf -o /dev/null "$SITE_URL" && break; sleep 1; done
-curl -sf -o /dev/null "$SITE_URL" || { echo "the site did not start" >&2; exit 1; }
+tries=0
+until curl -sf -o /dev/null "$SITE_URL"; do
+    [ $((tries += 1)) -lt 60 ] || { echo "the site did not start" >&2; exit 1; }
+    sleep 1
+done
 echo "Serving $SITE_URL (the gallery service at ${SITE_URL}ShowCase.svc)"
 if [ $# -gt 0 ]; then "$@"; else wait; fi
